@@ -1,0 +1,36 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Principal.Ind.ElectronicDistribution.SoftwareManager.SoftwareRegistration
+{
+  [System.SerializableAttribute()]
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18060")]
+  [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:principal.com:schemas:ind:cafe:2011-09-24")]
+  public enum CAFE_DATABASE_LOCK_COMMAND_CODES
+  {
+
+    DC,
+
+    DS,
+
+    DM,
+
+    DX,
+
+    DQ,
+
+    IQ,
+
+    NQ,
+
+    XQ,
+
+    RX,
+
+    WQ,
+
+    II,
+
+    NA
+  }
+}
