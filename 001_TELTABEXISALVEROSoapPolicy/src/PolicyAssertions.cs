@@ -2,7 +2,6 @@ using System.Xml;
 using Microsoft.Web.Services3;
 using Microsoft.Web.Services3.Design;
 using Microsoft.Web.Services3.Security;
-using Microsoft.Web.Services3.Security.Tokens;
 
 namespace TELTABEX.IS.ALVERO.Soap.Policy
 {
@@ -11,6 +10,8 @@ namespace TELTABEX.IS.ALVERO.Soap.Policy
 	/// </summary>
 	public partial class SecurityActorAssertion : SecurityPolicyAssertion 
 	{
+		private string _actor;
+
 		public SecurityActorAssertion(string actor)
 		{
 			_actor = actor;
@@ -97,6 +98,8 @@ namespace TELTABEX.IS.ALVERO.Soap.Policy
 	/// </summary>
 	internal partial class ActorInsertFilter : SendSecurityFilter
 	{		
+		private string _actor;
+
 		internal ActorInsertFilter(SecurityActorAssertion parentAssertion, string actor) : base(parentAssertion.ServiceActor, true) 
 		{
 			_actor = actor;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 
-using Principal.Ind.ElectronicDistribution.SoftwareManager.Configuration;
 using Principal.Ind.ElectronicDistribution.SoftwareManager.Downnload;
 using Principal.Ind.ElectronicDistribution.SoftwareManager.Utility;
 
