@@ -558,7 +558,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager
         public static bool WinXpCheck
         {
             get { return bool.Parse(GetSetting("WinXpCheck", "DefaultWinXpCheck")); }
-            set { SetSetting("WinXPCheck", value.ToString()); }
+            set { SetSetting("WinXpCheck", value.ToString()); }
         }
 
         /// <summary>

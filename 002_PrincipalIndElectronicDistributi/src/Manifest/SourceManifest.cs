@@ -182,7 +182,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager.Manifest
 				softwareId + ".PATCH.xml");
 
 			installedProperties.Add(ManifestType.PATCH_INSTALLED,
-				new InstalledProperties(false, File.Exists(patchConfigurationFile),
+				new InstalledProperties(false, System.IO.File.Exists(patchConfigurationFile),
 				patchConfigurationFile));
 
 			// Name The Rate Configuration File
@@ -190,7 +190,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager.Manifest
 				softwareId + ".RATE.xml");
 
 			installedProperties.Add(ManifestType.RATE_INSTALLED,
-				new InstalledProperties(false, File.Exists(rateConfigurationFile),
+				new InstalledProperties(false, System.IO.File.Exists(rateConfigurationFile),
 				rateConfigurationFile));
 		}
 
@@ -218,7 +218,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager.Manifest
 					Logging.Logger.Verbose(
 						"Cleaning up not installed configuration file = " + properties.Path
 						);
-					File.Delete(properties.Path);
+					System.IO.File.Delete(properties.Path);
 				}
 			}
 		}

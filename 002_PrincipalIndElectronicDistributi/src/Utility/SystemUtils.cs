@@ -67,7 +67,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager.Utility
 
 			int revision = 0;
 
-			if ( parts.Length == 4 )
+			if ( parts.Length >= 4 )
 			{
 				revision = int.Parse( parts[ 3 ] );
 			}
