@@ -46,8 +46,10 @@ namespace Microsoft.Web.Services3.Security
 
 		public override void ProcessMessage(SoapEnvelope envelope)
 		{
+			// The filters of one message share its wsse:Security header: the first adds it.
 			Security security = new Security(serviceActor);
-			envelope.Header.AppendChild(security.GetXml(envelope));
+			if (envelope.Header.GetElementsByTagName("Security", Security.NamespaceURI).Count == 0)
+				envelope.Header.AppendChild(security.GetXml(envelope));
 			SecureMessage(envelope, security);
 		}
 	}
