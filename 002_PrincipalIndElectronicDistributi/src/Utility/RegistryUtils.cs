@@ -203,11 +203,11 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager.Utility
 		{
 			// Windows Installer keeps products and patches under compressed GUIDs, so both product
 			// code and patch GUID are converted before lookup.
-			string productCode = GetCompressedGuid( GetUninstallKeyValue( productName, PRODUCT_CODE, KeyPathArchitecture.x86 ) );
 			const string INSTALLER_PATH = @"SOFTWARE\Classes\Installer\Products\" ;
 
 			try
 			{
+				string productCode = GetCompressedGuid( GetUninstallKeyValue( productName, PRODUCT_CODE, KeyPathArchitecture.x86 ) );
 				// On a 32-bit OS the default view is used; on a 64-bit OS the 64-bit view is
 				// opened explicitly.
 				if( !SystemUtils.Is64Bit() )
