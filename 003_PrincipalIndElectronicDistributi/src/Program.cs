@@ -9,6 +9,7 @@ using Principal.Ind.ElectronicDistribution.SoftwareManager;
 using Principal.Ind.ElectronicDistribution.SoftwareManager.Exceptions;
 using Principal.Ind.ElectronicDistribution.SoftwareManager.Startup;
 using Principal.Ind.ElectronicDistribution.SoftwareManager.Utility;
+using Logging = Principal.Ind.ElectronicDistribution.SoftwareManager.Logging;
 
 #endregion
 
@@ -116,10 +117,10 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
 					{
 						RunSoftwareUpdateIfNeeded = true;
 					}
-					else if (info.Expiration.GetStatus() == ExpirationStatus.Expired)
+					else if (info.Expiration.GetStatus() == ExpirationStatus.OUT_OF_GRACE)
 					{
 						string expiration = String.Empty;
-						if (info.Expiration.SoftwareStatus == ExpirationStatus.Expired)
+						if (info.Expiration.SoftwareStatus == ExpirationStatus.OUT_OF_GRACE)
 						{
 							expiration = "software has expired.";
 						}
@@ -135,10 +136,10 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
 							MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 						RunSoftwareUpdateIfNeeded = DialogResult.Yes == answer;
 					}
-					else if (info.Expiration.GetStatus() == ExpirationStatus.Grace)
+					else if (info.Expiration.GetStatus() == ExpirationStatus.EXPIRED)
 					{
 						string expiration = String.Empty;
-						if (info.Expiration.SoftwareStatus == ExpirationStatus.Grace)
+						if (info.Expiration.SoftwareStatus == ExpirationStatus.EXPIRED)
 						{
 							expiration = "software has expired and will stop functioning in " + info.Expiration.GraceDays + " day(s).";
 						}
@@ -164,8 +165,8 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
 						//IF NOT EXPIRED OR IN GRACE PERIOD, THEN WE WILL CALL USER
 						//RunSoftwareUpdateIfNeeded DIDN'T WANT TO CHECK FOR UPDATES, 
 						//SO WE WILL START THE APP
-						if (info.Expiration.GetStatus() == ExpirationStatus.None ||
-							info.Expiration.GetStatus() == ExpirationStatus.Grace)
+						if (info.Expiration.GetStatus() == ExpirationStatus.NOT_EXPIRED ||
+							info.Expiration.GetStatus() == ExpirationStatus.EXPIRED)
 						{
 							//RUN THE APPLICATION THAT THE USER ASKED TO RUN
 							ProcessUtils.Start(info.ProcessLine, info.CommandLine, info.Parameters, info.WorkingDirectory, false);

@@ -25,6 +25,8 @@ public class QuestionsForm : Form
 	private System.Windows.Forms.Label SystemInfoLabel;
 	private System.Windows.Forms.TextBox SystemInfoTextBox;
 	private System.Windows.Forms.Label SupportInfoLabel;
+	private System.Windows.Forms.LinkLabel ReleaseNotesLink;
+	private System.Windows.Forms.LinkLabel QuestionsLink;
 
 	public static QuestionsForm GetForm(Form mdiParentForm)
 	{
@@ -117,16 +119,16 @@ public class QuestionsForm : Form
 			{
 				// The summary lists only approved, installed software with a Full manifest. Patch
 				// and rate lines appear only under such an entry.
-				if (item.Approved && item.Installed && item.Manifests.IsAvailable(ManifestType.Full))
+				if (item.Approved && item.Installed && item.Manifests.IsAvailable(ManifestType.CORE_INSTALLED))
 				{
-					SystemInfoTextBox.AppendText(item.Name + " Version = " + item.Manifests[ManifestType.Full].Version + PrintDateString(item.Manifests[ManifestType.Full]) + Environment.NewLine);
-					if (item.Manifests.IsAvailable(ManifestType.FullPatch))
+					SystemInfoTextBox.AppendText(item.Name + " Version = " + item.Manifests[ManifestType.CORE_INSTALLED].Version + PrintDateString(item.Manifests[ManifestType.CORE_INSTALLED]) + Environment.NewLine);
+					if (item.Manifests.IsAvailable(ManifestType.PATCH_INSTALLED))
 					{
-						SystemInfoTextBox.AppendText("          PatchVersion=" + item.Manifests[ManifestType.FullPatch].Version + PrintDateString(item.Manifests[ManifestType.FullPatch]) + Environment.NewLine);
+						SystemInfoTextBox.AppendText("          PatchVersion=" + item.Manifests[ManifestType.PATCH_INSTALLED].Version + PrintDateString(item.Manifests[ManifestType.PATCH_INSTALLED]) + Environment.NewLine);
 					}
-					if (item.Manifests.IsAvailable(ManifestType.RatePatch))
+					if (item.Manifests.IsAvailable(ManifestType.RATE_INSTALLED))
 					{
-						SystemInfoTextBox.AppendText("          RateVersion=" + item.Manifests[ManifestType.RatePatch].Version + PrintDateString(item.Manifests[ManifestType.RatePatch]) + Environment.NewLine);
+						SystemInfoTextBox.AppendText("          RateVersion=" + item.Manifests[ManifestType.RATE_INSTALLED].Version + PrintDateString(item.Manifests[ManifestType.RATE_INSTALLED]) + Environment.NewLine);
 					}
 				}
 			}
@@ -145,38 +147,38 @@ public class QuestionsForm : Form
 				}
 				SystemInfoTextBox.AppendText("Software=" + item2.Name + Environment.NewLine);
 				SystemInfoTextBox.AppendText("     Installed=" + item2.Installed.ToString() + Environment.NewLine);
-				if (item2.Manifests.IsAvailable(ManifestType.Full))
+				if (item2.Manifests.IsAvailable(ManifestType.CORE_INSTALLED))
 				{
-					SystemInfoTextBox.AppendText("          CoreVersion=" + item2.Manifests[ManifestType.Full].Version + PrintDateString(item2.Manifests[ManifestType.Full]) + Environment.NewLine);
-					WritePackageInfo(item2.Manifests[ManifestType.Full].Packages);
+					SystemInfoTextBox.AppendText("          CoreVersion=" + item2.Manifests[ManifestType.CORE_INSTALLED].Version + PrintDateString(item2.Manifests[ManifestType.CORE_INSTALLED]) + Environment.NewLine);
+					WritePackageInfo(item2.Manifests[ManifestType.CORE_INSTALLED].Packages);
 				}
-				if (item2.Manifests.IsAvailable(ManifestType.FullPatch))
+				if (item2.Manifests.IsAvailable(ManifestType.PATCH_INSTALLED))
 				{
-					SystemInfoTextBox.AppendText("          PatchVersion=" + item2.Manifests[ManifestType.FullPatch].Version + PrintDateString(item2.Manifests[ManifestType.FullPatch]) + Environment.NewLine);
-					WritePackageInfo(item2.Manifests[ManifestType.FullPatch].Packages);
+					SystemInfoTextBox.AppendText("          PatchVersion=" + item2.Manifests[ManifestType.PATCH_INSTALLED].Version + PrintDateString(item2.Manifests[ManifestType.PATCH_INSTALLED]) + Environment.NewLine);
+					WritePackageInfo(item2.Manifests[ManifestType.PATCH_INSTALLED].Packages);
 				}
-				if (item2.Manifests.IsAvailable(ManifestType.RatePatch))
+				if (item2.Manifests.IsAvailable(ManifestType.RATE_INSTALLED))
 				{
-					SystemInfoTextBox.AppendText("          RateVersion=" + item2.Manifests[ManifestType.RatePatch].Version + PrintDateString(item2.Manifests[ManifestType.RatePatch]) + Environment.NewLine);
-					WritePackageInfo(item2.Manifests[ManifestType.RatePatch].Packages);
+					SystemInfoTextBox.AppendText("          RateVersion=" + item2.Manifests[ManifestType.RATE_INSTALLED].Version + PrintDateString(item2.Manifests[ManifestType.RATE_INSTALLED]) + Environment.NewLine);
+					WritePackageInfo(item2.Manifests[ManifestType.RATE_INSTALLED].Packages);
 				}
 				SystemInfoTextBox.AppendText("     Update=" + item2.Update.ToString() + Environment.NewLine);
 				// The installed Full, FullPatch and RatePatch manifests are listed above. The
 				// pending Core, Patch and Rate manifests are listed below.
 				if (item2.IsManifestAvailableCore())
 				{
-					SystemInfoTextBox.AppendText("          CoreUpdateVersion=" + item2.Manifests[ManifestType.Core].Version + PrintDateString(item2.Manifests[ManifestType.Core]) + Environment.NewLine);
-					WritePackageInfo(item2.Manifests[ManifestType.Core].Packages);
+					SystemInfoTextBox.AppendText("          CoreUpdateVersion=" + item2.Manifests[ManifestType.CORE_UPDATE].Version + PrintDateString(item2.Manifests[ManifestType.CORE_UPDATE]) + Environment.NewLine);
+					WritePackageInfo(item2.Manifests[ManifestType.CORE_UPDATE].Packages);
 				}
 				if (item2.IsManifestAvailablePatch())
 				{
-					SystemInfoTextBox.AppendText("          PatchUpdateVersion=" + item2.Manifests[ManifestType.Patch].Version + PrintDateString(item2.Manifests[ManifestType.Patch]) + Environment.NewLine);
-					WritePackageInfo(item2.Manifests[ManifestType.Patch].Packages);
+					SystemInfoTextBox.AppendText("          PatchUpdateVersion=" + item2.Manifests[ManifestType.PATCH_UPDATE].Version + PrintDateString(item2.Manifests[ManifestType.PATCH_UPDATE]) + Environment.NewLine);
+					WritePackageInfo(item2.Manifests[ManifestType.PATCH_UPDATE].Packages);
 				}
 				if (item2.IsManifestAvailableRate())
 				{
-					SystemInfoTextBox.AppendText("          RateUpdateVersion=" + item2.Manifests[ManifestType.Rate].Version + PrintDateString(item2.Manifests[ManifestType.Rate]) + Environment.NewLine);
-					WritePackageInfo(item2.Manifests[ManifestType.Rate].Packages);
+					SystemInfoTextBox.AppendText("          RateUpdateVersion=" + item2.Manifests[ManifestType.RATE_UPDATE].Version + PrintDateString(item2.Manifests[ManifestType.RATE_UPDATE]) + Environment.NewLine);
+					WritePackageInfo(item2.Manifests[ManifestType.RATE_UPDATE].Packages);
 				}
 			}
 			SystemInfoTextBox.AppendText(Environment.NewLine);
@@ -269,6 +271,8 @@ public class QuestionsForm : Form
 		OpenLogsButton = new System.Windows.Forms.Button();
 		SystemInfoLabel = new System.Windows.Forms.Label();
 		SupportInfoLabel = new System.Windows.Forms.Label();
+		ReleaseNotesLink = new System.Windows.Forms.LinkLabel();
+		QuestionsLink = new System.Windows.Forms.LinkLabel();
 		HelpTabControl.SuspendLayout();
 		SupportTab.SuspendLayout();
 		((System.ComponentModel.ISupportInitialize)pictureBox3).BeginInit();
@@ -307,6 +311,8 @@ public class QuestionsForm : Form
 		SupportTab.Controls.Add(label21);
 		SupportTab.Controls.Add(label20);
 		SupportTab.Controls.Add(SupportInfoLabel);
+		SupportTab.Controls.Add(ReleaseNotesLink);
+		SupportTab.Controls.Add(QuestionsLink);
 		SupportTab.Location = new System.Drawing.Point(4, 22);
 		SupportTab.Name = "SupportTab";
 		SupportTab.Padding = new System.Windows.Forms.Padding(3);
@@ -336,6 +342,20 @@ public class QuestionsForm : Form
 		label20.Size = new System.Drawing.Size(413, 72);
 		label20.TabIndex = 4;
 		label20.Text = "For contacting technical support about issues installing, updating or errors while running a Fabrikam application:\r\n    -  Call Technical Support at 800.555.0101\r\n    ";
+		ReleaseNotesLink.AutoSize = true;
+		ReleaseNotesLink.Location = new System.Drawing.Point(60, 180);
+		ReleaseNotesLink.Name = "ReleaseNotesLink";
+		ReleaseNotesLink.TabIndex = 14;
+		ReleaseNotesLink.TabStop = true;
+		ReleaseNotesLink.Text = "Release Notes";
+		ReleaseNotesLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(ReleaseNotesLink_LinkClicked);
+		QuestionsLink.AutoSize = true;
+		QuestionsLink.Location = new System.Drawing.Point(60, 205);
+		QuestionsLink.Name = "QuestionsLink";
+		QuestionsLink.TabIndex = 15;
+		QuestionsLink.TabStop = true;
+		QuestionsLink.Text = "Frequently Asked Questions";
+		QuestionsLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(QuestionsLink_LinkClicked);
 		VersionTab.BackColor = System.Drawing.Color.White;
 		VersionTab.Controls.Add(SystemInfoTextBox);
 		VersionTab.Controls.Add(OpenLogsLabel);

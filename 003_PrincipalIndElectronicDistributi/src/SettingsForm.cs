@@ -70,7 +70,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
             // the media type matches none of the three, no source radio is left checked.
             InternetSource.Checked = (MT == SoftwareManager.Utility.MediaType.INTERNET);
             CDSource.Checked = (MT == SoftwareManager.Utility.MediaType.REMOVABLE);
-            LANSource.Checked = (MT == SoftwareManager.Utility.MediaType.REMOTE);
+            LANSource.Checked = (MT == SoftwareManager.Utility.MediaType.LAN);
             CoreSourceText.Text = Settings.CoreManifestUri;
             PatchSourceText.Text = Settings.PatchManifestUri;
             RateSourceText.Text = Settings.RateManifestUri;
@@ -98,13 +98,13 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
             ChangeEmailButton.Enabled = (Installer.Instance.MediaCore.IsAvailable());
 
             //Hide the tabs that require local installation information if it is not available ie. CD/DVD install media.
-            Installer Installer = Installer.Instance;
+            Installer installer = Installer.Instance;
             // This depends on CDSource as set above. The keycode page stays only for a CD/local
             // source, and the registration page stays only for any other source. Both are removed
             // when the media is unavailable.
-            if (!CDSource.Checked || !Installer.MediaCore.IsAvailable())
+            if (!CDSource.Checked || !installer.MediaCore.IsAvailable())
                 SettingsTabControl.TabPages.Remove(NewKeycodeTab);
-            if (CDSource.Checked || !Installer.MediaCore.IsAvailable())
+            if (CDSource.Checked || !installer.MediaCore.IsAvailable())
                 SettingsTabControl.TabPages.Remove(RegistrationTab);
 
             // Recomputed after the proxy texts are loaded. The radio CheckedChanged handlers do

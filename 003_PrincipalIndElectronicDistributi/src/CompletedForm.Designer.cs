@@ -1,0 +1,114 @@
+namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
+{
+    partial class CompletedForm
+    {
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Label PageTitleLabel;
+        private System.Windows.Forms.Label TitleBottomLine;
+        private System.Windows.Forms.Label FooterTopLine;
+        private System.Windows.Forms.Label TELTABEXLabel;
+        private System.Windows.Forms.TextBox ResultTextBox;
+        private System.Windows.Forms.Button FinishButton;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.PageTitleLabel = new System.Windows.Forms.Label();
+            this.TitleBottomLine = new System.Windows.Forms.Label();
+            this.FooterTopLine = new System.Windows.Forms.Label();
+            this.TELTABEXLabel = new System.Windows.Forms.Label();
+            this.ResultTextBox = new System.Windows.Forms.TextBox();
+            this.FinishButton = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // PageTitleLabel
+            // 
+            this.PageTitleLabel.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.PageTitleLabel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.PageTitleLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
+            this.PageTitleLabel.ForeColor = System.Drawing.Color.FromArgb(0, 118, 207);
+            this.PageTitleLabel.Image = Properties.Resources.Complete_OK;
+            this.PageTitleLabel.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.PageTitleLabel.Name = "PageTitleLabel";
+            this.PageTitleLabel.Padding = new System.Windows.Forms.Padding(20, 0, 20, 0);
+            this.PageTitleLabel.Size = new System.Drawing.Size(530, 54);
+            this.PageTitleLabel.Text = "Update Completed";
+            this.PageTitleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // TitleBottomLine
+            // 
+            this.TitleBottomLine.BackColor = System.Drawing.Color.LightGray;
+            this.TitleBottomLine.Location = new System.Drawing.Point(0, 55);
+            this.TitleBottomLine.Name = "TitleBottomLine";
+            this.TitleBottomLine.Size = new System.Drawing.Size(535, 1);
+            // 
+            // FooterTopLine
+            // 
+            this.FooterTopLine.BackColor = System.Drawing.Color.LightGray;
+            this.FooterTopLine.Location = new System.Drawing.Point(200, 408);
+            this.FooterTopLine.Name = "FooterTopLine";
+            this.FooterTopLine.Size = new System.Drawing.Size(335, 1);
+            // 
+            // TELTABEXLabel
+            // 
+            this.TELTABEXLabel.AutoSize = true;
+            this.TELTABEXLabel.ForeColor = System.Drawing.Color.DarkGray;
+            this.TELTABEXLabel.Location = new System.Drawing.Point(12, 401);
+            this.TELTABEXLabel.Name = "TELTABEXLabel";
+            this.TELTABEXLabel.Text = "Contoso Sales Tools";
+            // 
+            // ResultTextBox
+            // 
+            this.ResultTextBox.BackColor = System.Drawing.Color.White;
+            this.ResultTextBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.ResultTextBox.Location = new System.Drawing.Point(18, 71);
+            this.ResultTextBox.Multiline = true;
+            this.ResultTextBox.Name = "ResultTextBox";
+            this.ResultTextBox.ReadOnly = true;
+            this.ResultTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.ResultTextBox.Size = new System.Drawing.Size(498, 320);
+            this.ResultTextBox.TabStop = false;
+            // 
+            // FinishButton
+            // 
+            this.FinishButton.Location = new System.Drawing.Point(442, 424);
+            this.FinishButton.Name = "FinishButton";
+            this.FinishButton.Size = new System.Drawing.Size(74, 23);
+            this.FinishButton.TabIndex = 0;
+            this.FinishButton.Text = "Finish";
+            this.FinishButton.UseVisualStyleBackColor = true;
+            this.FinishButton.Click += new System.EventHandler(this.FinishButton_Click);
+            // 
+            // CompletedForm
+            // 
+            this.AcceptButton = this.FinishButton;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(530, 459);
+            this.ControlBox = false;
+            this.Controls.Add(this.FinishButton);
+            this.Controls.Add(this.ResultTextBox);
+            this.Controls.Add(this.FooterTopLine);
+            this.Controls.Add(this.TitleBottomLine);
+            this.Controls.Add(this.TELTABEXLabel);
+            this.Controls.Add(this.PageTitleLabel);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.MaximumSize = new System.Drawing.Size(530, 459);
+            this.Name = "CompletedForm";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.Load += new System.EventHandler(this.CompletedForm_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}
