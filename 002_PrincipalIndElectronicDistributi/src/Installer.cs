@@ -82,7 +82,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager
             get
             {
                 Software software;
-                return SoftwareList.TryGetValue(SOFTWARE_ID, out software) && software.Installed && software.Update;
+                return SoftwareList.TryGetValue(SOFTWARE_ID, out software) && software.IsInstalled() && software.Update;
             }
         }
 
