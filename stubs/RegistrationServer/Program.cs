@@ -1,8 +1,8 @@
 // Stand-in for the software registration SOAP service (SoftwareRegistration_2_0) that RegistrationService
-// calls: Get and Update over the registrations of a data file, kept in memory while it runs.
+// calls. That service hands out keycodes, this product family's licence, so the stand-in stands in for a
+// licence server and always refuses: Get answers that the address is not registered, Update that it cannot
+// be changed. It holds no registrations.
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Net;
 using System.Security;
 using System.Text;
@@ -12,8 +12,9 @@ using System.Xml;
 namespace RegistrationServer
 {
 	/// <summary>
-	/// Answers on http://localhost:&lt;port&gt;/SoftwareRegistration_2_0. Like the real service, it refuses a
-	/// request that carries WS-Addressing headers or whose wsse:Security header has no soap:actor.
+	/// Answers on http://localhost:&lt;port&gt;/SoftwareRegistration_2_0. Like the real service, it first answers
+	/// a SOAP fault to a request that carries WS-Addressing headers or whose wsse:Security header has no
+	/// soap:actor; every other request is refused.
 	/// </summary>
 	public class Program
 	{
@@ -22,39 +23,28 @@ namespace RegistrationServer
 		private const string RegistrationNamespace = "urn:xmlns:principal-com:software-registration";
 
 		/// <summary>
-		/// RegistrationServer.exe port [data file]; the data file defaults to registrations.txt beside the program.
+		/// RegistrationServer.exe port
 		/// </summary>
 		public static void Main(string[] args)
 		{
-			string dataFile = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "registrations.txt");
-			Start(int.Parse(args[0]), dataFile);
-			Console.WriteLine("Registration service on http://localhost:" + args[0] + ServicePath + " with " + dataFile);
+			Start(int.Parse(args[0]));
+			Console.WriteLine("Registration service on http://localhost:" + args[0] + ServicePath);
 			Thread.Sleep(Timeout.Infinite);
 		}
 
 		/// <summary>
-		/// Serves the registrations of the data file on a background thread until the listener is closed.
+		/// Answers on a background thread until the listener is closed.
 		/// </summary>
-		public static HttpListener Start(int port, string dataFile)
+		public static HttpListener Start(int port)
 		{
-			// e-mail (any case) -> keycode, disability id, last verified date (yyyy-MM-dd)
-			Dictionary<string, string[]> registrations = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
-			foreach (string line in File.ReadAllLines(dataFile))
-			{
-				string[] fields = line.Split(',');
-				if (fields.Length == 4 && !line.StartsWith("#"))
-					registrations[fields[0].Trim()] = new string[] { fields[1].Trim(), fields[2].Trim(),
-						DateTime.Today.AddDays(-int.Parse(fields[3])).ToString("yyyy-MM-dd") };
-			}
-
 			HttpListener listener = new HttpListener();
 			listener.Prefixes.Add("http://localhost:" + port + ServicePath);
 			listener.Start();
-			new Thread(() => Serve(listener, registrations)) { IsBackground = true }.Start();
+			new Thread(() => Serve(listener)) { IsBackground = true }.Start();
 			return listener;
 		}
 
-		private static void Serve(HttpListener listener, Dictionary<string, string[]> registrations)
+		private static void Serve(HttpListener listener)
 		{
 			while (true)
 			{
@@ -72,7 +62,7 @@ namespace RegistrationServer
 				{
 					XmlDocument request = new XmlDocument();
 					request.Load(context.Request.InputStream);
-					answer = Answer(request, registrations);
+					answer = Answer(request);
 				}
 				catch (Exception e)
 				{
@@ -86,7 +76,7 @@ namespace RegistrationServer
 			}
 		}
 
-		private static string Answer(XmlDocument request, Dictionary<string, string[]> registrations)
+		private static string Answer(XmlDocument request)
 		{
 			XmlNamespaceManager ns = new XmlNamespaceManager(request.NameTable);
 			ns.AddNamespace("soap", SoapNamespace);
@@ -101,37 +91,17 @@ namespace RegistrationServer
 				throw new InvalidOperationException("The wsse:Security header has no soap:actor.");
 
 			XmlElement operation = (XmlElement)request.SelectSingleNode("/soap:Envelope/soap:Body/r:*", ns);
-			string[] registration;
 			if (operation.LocalName == "Get")
-			{
-				string email = operation["email", RegistrationNamespace].InnerText;
-				if (!registrations.TryGetValue(email, out registration))
-					return Result(false, email + " is not registered.", null);
-				return Result(true, registration[0], registration);
-			}
+				return Result(operation["email", RegistrationNamespace].InnerText + " is not registered.");
 			if (operation.LocalName == "Update")
-			{
-				string oldEmail = operation["oldEmail", RegistrationNamespace].InnerText;
-				string newEmail = operation["newEmail", RegistrationNamespace].InnerText;
-				if (!registrations.TryGetValue(oldEmail, out registration))
-					return Result(false, oldEmail + " is not registered.", null);
-				if (registrations.ContainsKey(newEmail) && !string.Equals(oldEmail, newEmail, StringComparison.OrdinalIgnoreCase))
-					return Result(false, newEmail + " is already registered.", null);
-				// The registration moves to the new address and counts as verified today.
-				registrations.Remove(oldEmail);
-				registration[2] = DateTime.Today.ToString("yyyy-MM-dd");
-				registrations[newEmail] = registration;
-				return Result(true, registration[0], registration);
-			}
+				return Result(operation["oldEmail", RegistrationNamespace].InnerText + " cannot be changed.");
 			throw new InvalidOperationException("Unknown operation " + operation.LocalName + ".");
 		}
 
-		private static string Result(bool success, string message, string[] registration)
+		private static string Result(string message)
 		{
-			return "<RegistrationResult xmlns=\"" + RegistrationNamespace + "\"><Success>" + (success ? "true" : "false")
-				+ "</Success><Message>" + SecurityElement.Escape(message) + "</Message><DisabilityId>"
-				+ (registration == null ? "" : registration[1]) + "</DisabilityId><LastVerifiedDate>"
-				+ (registration == null ? "" : registration[2]) + "</LastVerifiedDate></RegistrationResult>";
+			return "<RegistrationResult xmlns=\"" + RegistrationNamespace + "\"><Success>false</Success><Message>"
+				+ SecurityElement.Escape(message) + "</Message><DisabilityId /><LastVerifiedDate /></RegistrationResult>";
 		}
 	}
 }
