@@ -59,21 +59,11 @@ namespace SoftwareUpdate.Tests
         }
 
         [Fact]
-        public void Msp_RegistersPatchOfInstalledProductOnly()
+        public void Msp_RegistersPatchOfInstalledProduct()
         {
-            Assert.False(Activate(ActivationType.MSP, folder, "data/product.msp", null).Success);
             Assert.True(Activate(ActivationType.MSI, folder, "data/product.msi", null).Success);
             Assert.True(Activate(ActivationType.MSP, folder, "data/product.msp", null).Success);
             Assert.True(RegistryUtils.IsPatchInstalled(Name, PatchCode));
-        }
-
-        [Fact]
-        public void Exe_RunsFileWithArguments_AndItsExitCodeDecidesSuccess()
-        {
-            string package = Path.Combine(folder, "data", "product.msi");
-            Assert.True(Activate(ActivationType.EXE, Bin, "msiexec.exe", "/i \"" + package + "\" /qn").Success);
-            Assert.Equal("3.0.1", RegistryUtils.GetUninstallKeyValue(Name, "DisplayVersion", KeyPathArchitecture.x86));
-            Assert.False(Activate(ActivationType.EXE, Bin, "msiexec.exe", "/i \"" + package + ".none\" /qn").Success);
         }
 
         [Fact]

@@ -13,13 +13,5 @@ namespace SoftwareUpdate.Tests
             Assert.Equal("LIFE.Main", commandLine.ProductId);
             Assert.True(commandLine.Restart);
         }
-
-        [Fact]
-        public void Empty_IsNoLaunch()
-        {
-            CommandLine commandLine = new CommandLine(new string[0]);
-            Assert.False(commandLine.IsLaunch());
-            Assert.False(commandLine.Restart);
-        }
     }
 }

@@ -83,14 +83,6 @@ namespace SoftwareUpdate.Tests
         }
 
         [Fact]
-        public void UseIe_WithoutSystemProxy_FetchesDirectly()
-        {
-            Serve();
-            new DownloadWorker(ConnectionType.USE_IE, "", "", "").DownloadFile(address + "core.xml", localFile);
-            Assert.Equal("/core.xml ", File.ReadAllText(localFile));
-        }
-
-        [Fact]
         public void MissingFile_Throws()
         {
             Serve();

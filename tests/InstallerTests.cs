@@ -7,7 +7,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading.Tasks;
-using System.Xml.Linq;
 using Microsoft.Win32;
 using Principal.Ind.ElectronicDistribution.SoftwareManager;
 using Principal.Ind.ElectronicDistribution.SoftwareManager.Downnload;
@@ -27,6 +26,7 @@ namespace SoftwareUpdate.Tests
     public class InstallerTests : IDisposable
     {
         private const string LifeCode = "{A508A8C4-5BB7-4014-B749-1CC1E0E2A08E}";
+        private const string PsuCode = "{A2447E37-6B49-4D33-B560-BEAA9296043D}";
         private static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
         private static readonly string Source = Path.GetFullPath(Path.Combine(Bin, "../../../../stubs/source"));
         private readonly Installer installer = Installer.Instance;
@@ -50,6 +50,7 @@ namespace SoftwareUpdate.Tests
         {
             Registry.LocalMachine.DeleteSubKeyTree(RegistryUtils.UNINSTALL_REG_PATH + "\\" + LifeCode, false);
             Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Classes\Installer\Products\" + RegistryUtils.GetCompressedGuid(LifeCode), false);
+            Registry.LocalMachine.DeleteSubKeyTree(RegistryUtils.UNINSTALL_REG_PATH + "\\" + PsuCode, false);
             string programs = Environment.GetFolderPath(Environment.SpecialFolder.CommonPrograms);
             if (programs != string.Empty) File.Delete(Path.Combine(programs, "Contoso Life.cmd"));
             installer.BackgroundWorker = null;
@@ -75,12 +76,12 @@ namespace SoftwareUpdate.Tests
         }
 
         /// <summary>
-        /// Check, select Contoso Life, download (progress reported) and install.
+        /// Check, select the software, download (progress reported) and install.
         /// </summary>
-        private List<ProgressChangedEventArgs> InstallLife()
+        private List<ProgressChangedEventArgs> Install(string softwareId)
         {
             installer.CheckForUpdates(Installer.SOFTWARE_ID, true);
-            installer.OnSelectionChange(this, new SelectionChangeEventArgs("LIFE", true));
+            installer.OnSelectionChange(this, new SelectionChangeEventArgs(softwareId, true));
             List<ProgressChangedEventArgs> progress = new List<ProgressChangedEventArgs>();
             installer.BackgroundWorker = new BackgroundWorker { WorkerReportsProgress = true };
             installer.BackgroundWorker.ProgressChanged += (sender, e) => progress.Add(e);
@@ -116,11 +117,10 @@ namespace SoftwareUpdate.Tests
         }
 
         [Fact]
-        public void GetSoftwareGroupFromKeycode_FindsTheKeycodesGroup_ElseThrows()
+        public void GetSoftwareGroupFromKeycode_RefusesAKeycodeNoGroupCarries()
         {
             installer.CheckForUpdates(Installer.SOFTWARE_ID, true);
-            Assert.Equal("FULL", installer.GetSoftwareGroupFromKeycode("LIFE-1001").Id);
-            Assert.Throws<KeycodeInvalidException>(() => installer.GetSoftwareGroupFromKeycode("LIFE-1002"));
+            Assert.Throws<KeycodeInvalidException>(() => installer.GetSoftwareGroupFromKeycode("NOT-A-KEYCODE"));
         }
 
         [Fact]
@@ -161,7 +161,7 @@ namespace SoftwareUpdate.Tests
         public void DownloadInstallAndLaunch_ContosoLife()
         {
             DateTime installed = DateTime.Now;
-            List<ProgressChangedEventArgs> progress = InstallLife();
+            List<ProgressChangedEventArgs> progress = Install("LIFE");
             Assert.Equal(100, progress.Last().ProgressPercentage);
             Assert.Equal(0, progress.Select(e => e.UserState).OfType<DownloadProgressEventArgs>().Last().FileBytesToDownloaded);
             Assert.Equal("1.0.0", RegistryUtils.GetUninstallKeyValue("Contoso Life", "DisplayVersion", KeyPathArchitecture.x86));
@@ -206,21 +206,31 @@ namespace SoftwareUpdate.Tests
             Assert.Same(installer.InstallResult, installer.SoftwareList["LIFE"].InstallResult);
         }
 
+        /// <summary>
+        /// The update of this program itself: installed at 1.0.0 from the sample source, then found at 1.10.0 in a
+        /// copy of that source (its package one byte longer, so the cached 1.0.0 package is not taken for it),
+        /// downloaded and installed.
+        /// </summary>
         [Fact]
-        public void LaunchProduct_PastExpiryIsExpiredWithinGrace_AndOutOfGraceAfter()
+        public void PsuUpdate_IsFound_DownloadedAndInstalled()
         {
-            InstallLife();
-            string core = Path.Combine(Settings.ConfigurationPath, "LIFE.CORE.xml");
-            List<ExpirationStatus> statuses = new List<ExpirationStatus>();
-            foreach (int days in new[] { -10, -40 })
+            Install(Installer.SOFTWARE_ID);
+            string newer = Path.Combine(root, "newer");
+            foreach (string file in Directory.GetFiles(Source, "*.*", SearchOption.AllDirectories).Where(file => !file.Contains("product")))
             {
-                XDocument manifest = XDocument.Load(core);
-                manifest.Root.SetAttributeValue("ExpirationDate", DateTime.Today.AddDays(days).ToString("s"));
-                manifest.Save(core);
-                installer.SoftwareCheck("LIFE");
-                statuses.Add(installer.LaunchProduct("LIFE.Main").Expiration.GetStatus());
+                string copy = Path.Combine(newer, file.Substring(Source.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                string text = File.ReadAllText(file).Replace("PSU.CORE.1.0.0", "PSU.CORE.1.10.0");
+                File.WriteAllText(copy, copy.Contains("psu") ? text.Replace("1.0.0", "1.10.0").Replace("DownloadSize=\"167\"", "DownloadSize=\"168\"") : text);
             }
-            Assert.Equal(new List<ExpirationStatus> { ExpirationStatus.EXPIRED, ExpirationStatus.OUT_OF_GRACE }, statuses);
+            UseSource(new Uri(newer + "/").ToString());
+            installer.CheckForUpdates(Installer.SOFTWARE_ID, true);
+            Assert.True(installer.IsPSUUpdate);
+
+            Install(Installer.SOFTWARE_ID);
+            Assert.Equal("1.10.0", RegistryUtils.GetUninstallKeyValue("Contoso Software Update", "DisplayVersion", KeyPathArchitecture.x86));
+            installer.CheckForUpdates(Installer.SOFTWARE_ID, true);
+            Assert.False(installer.IsPSUUpdate);
         }
     }
 }

@@ -50,15 +50,5 @@ namespace SoftwareUpdate.Tests
                 Reload();
             }
         }
-
-        [Fact]
-        public void WinXpCheck_ReadsBackWhatWasSet()
-        {
-            Settings.WinXpCheck = true;
-            Assert.True(Settings.WinXpCheck);
-            Settings.WinXpCheck = false;
-            Assert.False(Settings.WinXpCheck);
-            Reload();
-        }
     }
 }

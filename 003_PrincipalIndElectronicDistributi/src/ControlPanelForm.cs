@@ -370,7 +370,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
         {
             SettingsForm f = SettingsForm.GetForm(this);
             f.Show();
-            f.Focus();
+            f.Activate();
         }
 
         private void ControlPanel_Shown(object sender, EventArgs e)
@@ -410,7 +410,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
         {
             QuestionsForm f = QuestionsForm.GetForm(this);
             f.Show();
-            f.Focus();
+            f.Activate();
         }
 
         private void CloseButton_Click(object sender, EventArgs e)

@@ -231,7 +231,7 @@ public class QuestionsForm : Form
 		// has been passed to the shell.
 		if (!string.IsNullOrEmpty(Settings.ReleaseNotesUrl))
 		{
-			Process.Start(Settings.ReleaseNotesUrl);
+			Process.Start("explorer.exe", Settings.ReleaseNotesUrl);
 			Settings.ReleaseNotesDate = Settings.ReleaseNotesDateAvailable;
 			Settings.Save();
 		}
@@ -243,7 +243,7 @@ public class QuestionsForm : Form
 
 	private void QuestionsLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 	{
-		Process.Start("https://docs.example/efpPublicData/Life/sales_and_marketing/PMI-FAQ.pdf");
+		Process.Start("explorer.exe", "https://docs.example/efpPublicData/Life/sales_and_marketing/PMI-FAQ.pdf");
 	}
 
 	protected override void Dispose(bool disposing)

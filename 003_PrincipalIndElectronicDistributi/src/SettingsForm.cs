@@ -384,7 +384,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
                 Settings.RateManifestUri = RateSourceText.Text;
                 Settings.Save();
                 LoadSettings();
-                MessageBox.Show(Resources.MSG_SOURCE_SAVED, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(Resources.MSG_SOURCE_SAVED, Settings.CoreManifestUri), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
             {
