@@ -32,6 +32,7 @@ namespace SoftwareUpdate.Tests
             RegistrationResult update = RegistrationService.Update("pat.lee@example.com", "pat.new@example.com");
             Assert.False(update.Success);
             Assert.Equal("pat.lee@example.com cannot be changed.", update.Message);
+            Assert.False(RegistrationService.Get("").Success);
         }
 
         [Fact]

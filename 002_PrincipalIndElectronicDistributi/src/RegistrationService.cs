@@ -26,7 +26,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager
         }
 
         /// <summary>
-        /// Looks up the registration of an e-mail address.
+        /// Looks up the registration of an e-mail address; an empty address (none registered yet) is not registered.
         /// </summary>
         /// <exception cref="ArgumentException">The address is badly formed.</exception>
         public static RegistrationResult Get(string email)
@@ -52,7 +52,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager
             XmlNode body = request.Body.AppendChild(request.CreateElement(operation, NamespaceURI));
             for (int i = 0; i < parameters.Length; i += 2)
             {
-                if (parameters[i + 1] == null || !Regex.IsMatch(parameters[i + 1], @"^[^@\s]+@[^@\s]+\.[^@\s]+$"))
+                if (parameters[i + 1] == null || parameters[i + 1].Length > 0 && !Regex.IsMatch(parameters[i + 1], @"^[^@\s]+@[^@\s]+\.[^@\s]+$"))
                     throw new ArgumentException("Badly formed e-mail address: " + parameters[i + 1], parameters[i]);
                 body.AppendChild(request.CreateElement(parameters[i], NamespaceURI)).InnerText = parameters[i + 1];
             }
