@@ -31,6 +31,14 @@ namespace SoftwareUpdate.Tests
                 Settings.ProxyAddress = "http://proxy.example:8080";
                 Settings.ProxyPassword = "s3cret pass";
                 Assert.Equal("http://localhost:8091/SoftwareRegistration_2_0", Settings.RegistrationUrl);
+                Assert.False(Settings.Nav7TaggedToNav4);
+                Assert.False(Settings.DiisTaggedToDi);
+                Settings.Nav7TaggedToNav4 = true;
+                Settings.DiisTaggedToDi = true;
+                Settings.EmailAddress = "pat.lee@example.com";
+                Settings.Keycode = "ANY";
+                Assert.True(Settings.IsEmailAddressAvailable());
+                Assert.True(Settings.IsKeycodeAvailable());
                 Settings.Save();
 
                 string text = File.ReadAllText(userFile);
@@ -42,6 +50,8 @@ namespace SoftwareUpdate.Tests
                 Reload();
                 Assert.Equal("http://proxy.example:8080", Settings.ProxyAddress);
                 Assert.Equal("s3cret pass", Settings.ProxyPassword);
+                Assert.True(Settings.Nav7TaggedToNav4);
+                Assert.True(Settings.DiisTaggedToDi);
                 Assert.Equal("http://localhost:8091/SoftwareRegistration_2_0", Settings.RegistrationUrl);
             }
             finally

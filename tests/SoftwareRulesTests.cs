@@ -114,6 +114,16 @@ namespace SoftwareUpdate.Tests
             Assert.True(software.Update);
         }
 
+        [Fact]
+        public void IsInstalledConfigurationValid_CurrentCore_MissingPatch()
+        {
+            Software software = new Software("RULES") { Installed = true };
+            software.AddManifest(ManifestType.CORE_INSTALLED, new SoftwareManifest { Installed = true });
+            Assert.True(software.IsInstalledConfigurationValid());
+            software.AddManifest(ManifestType.PATCH_INSTALLED, new SoftwareManifest { Installed = false });
+            Assert.False(software.IsInstalledConfigurationValid());
+        }
+
         private static ExpirationInfo Expiration(int expiresInDays, int? rateExpiresInDays = null)
         {
             SoftwareManifest manifest = new SoftwareManifest

@@ -360,7 +360,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager
         /// </returns>
         public static bool IsEmailAddressAvailable()
         {
-            return string.IsNullOrEmpty(EmailAddress);
+            return !string.IsNullOrEmpty(EmailAddress);
         }
 
         /// <summary>
@@ -391,7 +391,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager
         /// </returns>
         public static bool IsKeycodeAvailable()
         {
-            return string.IsNullOrEmpty(Keycode);
+            return !string.IsNullOrEmpty(Keycode);
         }
 
         /// <summary>
@@ -514,7 +514,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager
         /// <value><c>true</c> if [Nav7 Tagged To Nav4]; otherwise, <c>false</c>.</value>
         public static bool Nav7TaggedToNav4
         {
-            get { return bool.Parse(GetSetting("Nav7TaggedToNav4", "DefaultbNav7TaggedToNav4")); }
+            get { return bool.Parse(GetSetting("Nav7TaggedToNav4", "DefaultNav7TaggedToNav4")); }
             set { SetSetting("Nav7TaggedToNav4", value.ToString()); }
         }
 
@@ -577,7 +577,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager
         /// <value><c>true</c> if [Diis Tagged To Di]; otherwise, <c>false</c>.</value>
         public static bool DiisTaggedToDi
         {
-            get { return bool.Parse(GetSetting("DiisTaggedToDi", "DefaultbDiisTaggedToDi")); }
+            get { return bool.Parse(GetSetting("DiisTaggedToDi", "DefaultDiisTaggedToDi")); }
             set { SetSetting("DiisTaggedToDi", value.ToString()); }
         }
 

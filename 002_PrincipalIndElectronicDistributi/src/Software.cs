@@ -237,7 +237,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager
                 Boolean rateInvalid = Manifests.IsAvailable(ManifestType.RATE_INSTALLED)
                     && !Manifests[ManifestType.RATE_INSTALLED].Installed;
 
-                return coreInvalid || patchInvalid || rateInvalid;
+                return !(coreInvalid || patchInvalid || rateInvalid);
 
             }
             return true;

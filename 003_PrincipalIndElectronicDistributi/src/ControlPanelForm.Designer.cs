@@ -17,6 +17,10 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
             {
                 components.Dispose();
             }
+            if (disposing && (waitingForm != null))
+            {
+                waitingForm.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -461,6 +461,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
             }
 
             DialogResult result = f.ShowDialog(this);
+            f.Dispose();
             f = null;
         }
         # endregion

@@ -30,7 +30,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager.Utility
 				}
 				else
 				{
-					// The root is compared with drive names such as "C:\"; if no drive matches,
+					// The root is compared, ignoring case, with drive names such as "C:\"; if no drive matches,
 					// the result stays UNKNOWN.
 					string dir = Directory.GetDirectoryRoot( uri.LocalPath );
 					DriveInfo[] drives = DriveInfo.GetDrives();
@@ -39,7 +39,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager.Utility
 					{
 						DriveInfo drive = drives[ i ];
 
-						if ( drive.Name == dir )
+						if ( string.Equals( drive.Name, dir, StringComparison.OrdinalIgnoreCase ) )
 						{
 							DriveType type = drive.DriveType;
 
