@@ -63,6 +63,11 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
             w.DoSourceSearch = true;
             w.SoftwareId = Installer.SOFTWARE_ID;
 
+            // The previous check's dialog is released when a new check replaces it.
+            if (waitingForm != null)
+            {
+                waitingForm.Dispose();
+            }
             waitingForm = w; // global variable so we can clean up on dispose.
             DialogResult result = w.ShowDialog(this);
 
