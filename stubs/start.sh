@@ -5,7 +5,7 @@
 set -eu
 top=$(cd "$(dirname "$0")/.." && pwd)
 bin=bin/Debug/net48
-program="$top/003_PrincipalIndElectronicDistributi/src/$bin/SoftwareUpdate.exe"
+program="$top/Principal.Ind.ElectronicDistribution.SoftwareUpdate/$bin/SoftwareUpdate.exe"
 [ -f "$program" ] || dotnet build "$top/SoftwareUpdate.sln" >/dev/null
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
