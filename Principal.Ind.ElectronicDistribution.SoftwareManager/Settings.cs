@@ -81,11 +81,10 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager
 
             lines.Add("</appSettings>");
 
-            string[] allLines = lines.ToArray();
             // _config has been set by the use of Config in the loop above. The whole file named by
             // the appSettings file attribute, resolved against the APP_PATH session value, is
             // overwritten.
-            File.WriteAllLines(Path.Combine(Session.GetString("APP_PATH"), _config.AppSettings.File), allLines);
+            File.WriteAllLines(Path.Combine(Session.GetString("APP_PATH"), _config.AppSettings.File), lines);
             // Without this refresh, ConfigurationManager.AppSettings would keep serving the values
             // it read before the save.
             ConfigurationManager.RefreshSection("appSettings");

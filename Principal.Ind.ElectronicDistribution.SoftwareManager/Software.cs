@@ -412,7 +412,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager
         }
         public Boolean ValidateInstalledCore(SoftwareManifest installManifest)
         {
-            Boolean allExiost = true;
+            Boolean allExist = true;
             Boolean allAreUpToDate = true;
 
             // check the manifest packages
@@ -477,12 +477,12 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager
                 }
                 else
                 {
-                    allExiost = false;
+                    allExist = false;
                 }
             }
             // Both conditions must hold: one missing package, or one package older than its
             // manifest version, leaves the installed core manifest marked not installed.
-            installManifest.Installed = allExiost && allAreUpToDate;
+            installManifest.Installed = allExist && allAreUpToDate;
             // An installed core manifest never carries the update flag; per-package update flags
             // stay as set above, and this also clears the software-level flag, so any update
             // decision must come from the update manifests added afterwards.
@@ -490,7 +490,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager
             // The software counts as installed when every package has a registry value, even if
             // some are out of date. The manifest's own Installed flag, set just above, also
             // requires every package to be current.
-            Installed = allExiost;
+            Installed = allExist;
             Update = false;
 
             if (Installed)

@@ -32,9 +32,9 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager.Utility
 		{
 			OperatingSystem os = Environment.OSVersion;
 
-			// Platforms numbered below 2 are rejected, as are NT versions below 5.1; for example
+			// Platforms before Win32NT are rejected, as are NT versions below 5.1; for example
 			// 5.0 throws and 5.1 passes.
-			if ( ( ( int)os.Platform < 2 ) ||
+			if ( ( os.Platform < PlatformID.Win32NT ) ||
 				 ( ( os.Platform == PlatformID.Win32NT )
 					&& ( ( os.Version.Major < 5 ) || ( os.Version.Major == 5 && os.Version.Minor == 0 ) ) ) )
 			{
@@ -79,20 +79,15 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager.Utility
 
 		public static bool Is64Bit()
 		{
-			bool retValue = false;
-
 			// Check for OS Version >= 5.1 (XP or greater) 
 			if ( ( Environment.OSVersion.Version.Major < 5 ) ||
 			     ( Environment.OSVersion.Version.Major == 5 &&
 			       Environment.OSVersion.Version.Minor < 1 ) )
 			{
-				return retValue;
+				return false;
 			}
 
-			retValue = Environment.Is64BitOperatingSystem;
-
-
-			return retValue;
+			return Environment.Is64BitOperatingSystem;
 		}
 
 		public static void Shutdown()

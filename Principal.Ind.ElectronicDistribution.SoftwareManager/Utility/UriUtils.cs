@@ -41,9 +41,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareManager.Utility
 
 						if ( string.Equals( drive.Name, dir, StringComparison.OrdinalIgnoreCase ) )
 						{
-							DriveType type = drive.DriveType;
-
-							switch( type )
+							switch( drive.DriveType )
 							{
 								case DriveType.Network:
 									retValue = MediaType.LAN;
