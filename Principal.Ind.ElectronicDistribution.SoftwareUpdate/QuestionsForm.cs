@@ -78,22 +78,22 @@ public class QuestionsForm : Form
 	}
 
 	/// <summary>
-	/// DateTime(1, 1, 1) equals DateTime.MinValue, the default for an unset date, so unset dates
-	/// are left out. Each part starts with ", " so the result can follow a version directly, as in
+	/// DateTime.MinValue is the default for an unset date, so unset dates are left out. Each part
+	/// starts with ", " so the result can follow a version directly, as in
 	/// "Version = x, ExpirationDate = d". With neither date set, it returns an empty string.
 	/// </summary>
 	private string PrintDateString(SoftwareManifest sm)
 	{
-		string text = string.Empty;
-		if (sm.ExpirationDate != new DateTime(1, 1, 1))
+		string dates = string.Empty;
+		if (sm.ExpirationDate != DateTime.MinValue)
 		{
-			text = ", ExpirationDate = " + sm.ExpirationDate.ToShortDateString();
+			dates = ", ExpirationDate = " + sm.ExpirationDate.ToShortDateString();
 		}
-		if (sm.RateExpirationDate != new DateTime(1, 1, 1))
+		if (sm.RateExpirationDate != DateTime.MinValue)
 		{
-			text = text + ", RateExpirationDate = " + sm.RateExpirationDate.ToShortDateString();
+			dates = dates + ", RateExpirationDate = " + sm.RateExpirationDate.ToShortDateString();
 		}
-		return text;
+		return dates;
 	}
 
 	/// <summary>
@@ -106,12 +106,12 @@ public class QuestionsForm : Form
 		// followed by the error message.
 		try
 		{
-			Installer instance = Installer.Instance;
+			Installer installer = Installer.Instance;
 			SystemInfoTextBox.AppendText("Summary");
 			SystemInfoTextBox.AppendText(Environment.NewLine);
 			SystemInfoTextBox.AppendText("--------------------------");
 			SystemInfoTextBox.AppendText(Environment.NewLine);
-			List<Software> list = new List<Software>(instance.SoftwareList.Values);
+			List<Software> list = new List<Software>(installer.SoftwareList.Values);
 			// List.Sort is not stable, so software with equal display orders may come out in any
 			// order.
 			list.Sort((Software firstS, Software secondS) => firstS.GetDisplayOrder().CompareTo(secondS.GetDisplayOrder()));
@@ -137,57 +137,57 @@ public class QuestionsForm : Form
 			SystemInfoTextBox.AppendText(Environment.NewLine);
 			SystemInfoTextBox.AppendText("--------------------------");
 			SystemInfoTextBox.AppendText(Environment.NewLine);
-			foreach (Software item2 in list)
+			foreach (Software item in list)
 			{
 				// The details section skips unapproved software but, unlike the summary, includes
 				// software that is not installed.
-				if (!item2.Approved)
+				if (!item.Approved)
 				{
 					continue;
 				}
-				SystemInfoTextBox.AppendText("Software=" + item2.Name + Environment.NewLine);
-				SystemInfoTextBox.AppendText("     Installed=" + item2.Installed.ToString() + Environment.NewLine);
-				if (item2.Manifests.IsAvailable(ManifestType.CORE_INSTALLED))
+				SystemInfoTextBox.AppendText("Software=" + item.Name + Environment.NewLine);
+				SystemInfoTextBox.AppendText("     Installed=" + item.Installed.ToString() + Environment.NewLine);
+				if (item.Manifests.IsAvailable(ManifestType.CORE_INSTALLED))
 				{
-					SystemInfoTextBox.AppendText("          CoreVersion=" + item2.Manifests[ManifestType.CORE_INSTALLED].Version + PrintDateString(item2.Manifests[ManifestType.CORE_INSTALLED]) + Environment.NewLine);
-					WritePackageInfo(item2.Manifests[ManifestType.CORE_INSTALLED].Packages);
+					SystemInfoTextBox.AppendText("          CoreVersion=" + item.Manifests[ManifestType.CORE_INSTALLED].Version + PrintDateString(item.Manifests[ManifestType.CORE_INSTALLED]) + Environment.NewLine);
+					WritePackageInfo(item.Manifests[ManifestType.CORE_INSTALLED].Packages);
 				}
-				if (item2.Manifests.IsAvailable(ManifestType.PATCH_INSTALLED))
+				if (item.Manifests.IsAvailable(ManifestType.PATCH_INSTALLED))
 				{
-					SystemInfoTextBox.AppendText("          PatchVersion=" + item2.Manifests[ManifestType.PATCH_INSTALLED].Version + PrintDateString(item2.Manifests[ManifestType.PATCH_INSTALLED]) + Environment.NewLine);
-					WritePackageInfo(item2.Manifests[ManifestType.PATCH_INSTALLED].Packages);
+					SystemInfoTextBox.AppendText("          PatchVersion=" + item.Manifests[ManifestType.PATCH_INSTALLED].Version + PrintDateString(item.Manifests[ManifestType.PATCH_INSTALLED]) + Environment.NewLine);
+					WritePackageInfo(item.Manifests[ManifestType.PATCH_INSTALLED].Packages);
 				}
-				if (item2.Manifests.IsAvailable(ManifestType.RATE_INSTALLED))
+				if (item.Manifests.IsAvailable(ManifestType.RATE_INSTALLED))
 				{
-					SystemInfoTextBox.AppendText("          RateVersion=" + item2.Manifests[ManifestType.RATE_INSTALLED].Version + PrintDateString(item2.Manifests[ManifestType.RATE_INSTALLED]) + Environment.NewLine);
-					WritePackageInfo(item2.Manifests[ManifestType.RATE_INSTALLED].Packages);
+					SystemInfoTextBox.AppendText("          RateVersion=" + item.Manifests[ManifestType.RATE_INSTALLED].Version + PrintDateString(item.Manifests[ManifestType.RATE_INSTALLED]) + Environment.NewLine);
+					WritePackageInfo(item.Manifests[ManifestType.RATE_INSTALLED].Packages);
 				}
-				SystemInfoTextBox.AppendText("     Update=" + item2.Update.ToString() + Environment.NewLine);
+				SystemInfoTextBox.AppendText("     Update=" + item.Update.ToString() + Environment.NewLine);
 				// The installed Full, FullPatch and RatePatch manifests are listed above. The
 				// pending Core, Patch and Rate manifests are listed below.
-				if (item2.IsManifestAvailableCore())
+				if (item.IsManifestAvailableCore())
 				{
-					SystemInfoTextBox.AppendText("          CoreUpdateVersion=" + item2.Manifests[ManifestType.CORE_UPDATE].Version + PrintDateString(item2.Manifests[ManifestType.CORE_UPDATE]) + Environment.NewLine);
-					WritePackageInfo(item2.Manifests[ManifestType.CORE_UPDATE].Packages);
+					SystemInfoTextBox.AppendText("          CoreUpdateVersion=" + item.Manifests[ManifestType.CORE_UPDATE].Version + PrintDateString(item.Manifests[ManifestType.CORE_UPDATE]) + Environment.NewLine);
+					WritePackageInfo(item.Manifests[ManifestType.CORE_UPDATE].Packages);
 				}
-				if (item2.IsManifestAvailablePatch())
+				if (item.IsManifestAvailablePatch())
 				{
-					SystemInfoTextBox.AppendText("          PatchUpdateVersion=" + item2.Manifests[ManifestType.PATCH_UPDATE].Version + PrintDateString(item2.Manifests[ManifestType.PATCH_UPDATE]) + Environment.NewLine);
-					WritePackageInfo(item2.Manifests[ManifestType.PATCH_UPDATE].Packages);
+					SystemInfoTextBox.AppendText("          PatchUpdateVersion=" + item.Manifests[ManifestType.PATCH_UPDATE].Version + PrintDateString(item.Manifests[ManifestType.PATCH_UPDATE]) + Environment.NewLine);
+					WritePackageInfo(item.Manifests[ManifestType.PATCH_UPDATE].Packages);
 				}
-				if (item2.IsManifestAvailableRate())
+				if (item.IsManifestAvailableRate())
 				{
-					SystemInfoTextBox.AppendText("          RateUpdateVersion=" + item2.Manifests[ManifestType.RATE_UPDATE].Version + PrintDateString(item2.Manifests[ManifestType.RATE_UPDATE]) + Environment.NewLine);
-					WritePackageInfo(item2.Manifests[ManifestType.RATE_UPDATE].Packages);
+					SystemInfoTextBox.AppendText("          RateUpdateVersion=" + item.Manifests[ManifestType.RATE_UPDATE].Version + PrintDateString(item.Manifests[ManifestType.RATE_UPDATE]) + Environment.NewLine);
+					WritePackageInfo(item.Manifests[ManifestType.RATE_UPDATE].Packages);
 				}
 			}
 			SystemInfoTextBox.AppendText(Environment.NewLine);
-			SystemInfoTextBox.AppendText("PMIUpgrade=" + instance.IsPMIUpgrade + Environment.NewLine);
-			SystemInfoTextBox.AppendText("Maintenance=" + instance.IsMaintenance + Environment.NewLine);
-			SystemInfoTextBox.AppendText("PSUUpdatee=" + instance.IsPSUUpdate + Environment.NewLine);
-			SystemInfoTextBox.AppendText("MediaAllAvailable=" + instance.MediaAllAvailable + Environment.NewLine);
-			SystemInfoTextBox.AppendText("MediaAnyAvailable=" + instance.MediaAnyAvailable + Environment.NewLine);
-			SystemInfoTextBox.AppendText("TargetDirectory=" + instance.TargetDirectory.FullName + Environment.NewLine);
+			SystemInfoTextBox.AppendText("PMIUpgrade=" + installer.IsPMIUpgrade + Environment.NewLine);
+			SystemInfoTextBox.AppendText("Maintenance=" + installer.IsMaintenance + Environment.NewLine);
+			SystemInfoTextBox.AppendText("PSUUpdatee=" + installer.IsPSUUpdate + Environment.NewLine);
+			SystemInfoTextBox.AppendText("MediaAllAvailable=" + installer.MediaAllAvailable + Environment.NewLine);
+			SystemInfoTextBox.AppendText("MediaAnyAvailable=" + installer.MediaAnyAvailable + Environment.NewLine);
+			SystemInfoTextBox.AppendText("TargetDirectory=" + installer.TargetDirectory.FullName + Environment.NewLine);
 			SystemInfoTextBox.AppendText("RootDataPath=" + Settings.RootDataPath + Environment.NewLine);
 			SystemInfoTextBox.AppendText("CachePath=" + Settings.CachePath + Environment.NewLine);
 			SystemInfoTextBox.AppendText("ConfigurationPath=" + Settings.ConfigurationPath + Environment.NewLine);
@@ -400,22 +400,22 @@ public class QuestionsForm : Form
 		AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		AutoSize = true;
 		BackColor = System.Drawing.Color.White;
-		base.ClientSize = new System.Drawing.Size(530, 459);
-		base.ControlBox = false;
-		base.Controls.Add(HelpTabControl);
-		base.Controls.Add(TitleBottomLine);
-		base.Controls.Add(PageTitleLabel);
-		base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-		base.MaximizeBox = false;
-		base.MaximumSize = new System.Drawing.Size(530, 459);
-		base.MinimizeBox = false;
-		base.Name = "QuestionsForm";
-		base.ShowIcon = false;
-		base.ShowInTaskbar = false;
-		base.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
+		ClientSize = new System.Drawing.Size(530, 459);
+		ControlBox = false;
+		Controls.Add(HelpTabControl);
+		Controls.Add(TitleBottomLine);
+		Controls.Add(PageTitleLabel);
+		FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+		MaximizeBox = false;
+		MaximumSize = new System.Drawing.Size(530, 459);
+		MinimizeBox = false;
+		Name = "QuestionsForm";
+		ShowIcon = false;
+		ShowInTaskbar = false;
+		SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 		Text = "Form1";
-		base.Load += new System.EventHandler(QuestionsForm_Load);
-		base.Shown += new System.EventHandler(QuestionsForm_Shown);
+		Load += new System.EventHandler(QuestionsForm_Load);
+		Shown += new System.EventHandler(QuestionsForm_Shown);
 		HelpTabControl.ResumeLayout(false);
 		SupportTab.ResumeLayout(false);
 		SupportTab.PerformLayout();
