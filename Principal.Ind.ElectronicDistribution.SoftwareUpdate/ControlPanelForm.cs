@@ -56,20 +56,20 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
         {
             ControlPanelDisable();
 
-			WelcomeForm x = WelcomeForm.GetForm(this);
-			x.ActivateDisabled();
+			WelcomeForm f = WelcomeForm.GetForm(this);
+			f.ActivateDisabled();
 
-			Principal.Ind.ElectronicDistribution.SoftwareUpdate.Dialogs.CheckingForUpdatesDialog w = new Principal.Ind.ElectronicDistribution.SoftwareUpdate.Dialogs.CheckingForUpdatesDialog();
-            w.DoSourceSearch = true;
-            w.SoftwareId = Installer.SOFTWARE_ID;
+			CheckingForUpdatesDialog checkingDialog = new CheckingForUpdatesDialog();
+            checkingDialog.DoSourceSearch = true;
+            checkingDialog.SoftwareId = Installer.SOFTWARE_ID;
 
             // The previous check's dialog is released when a new check replaces it.
             if (waitingForm != null)
             {
                 waitingForm.Dispose();
             }
-            waitingForm = w; // global variable so we can clean up on dispose.
-            DialogResult result = w.ShowDialog(this);
+            waitingForm = checkingDialog; // global variable so we can clean up on dispose.
+            DialogResult result = checkingDialog.ShowDialog(this);
 
             // Cancel and Abort are the only failure results, and any other result is treated as a
             // completed check.
@@ -81,7 +81,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
             else if (result == DialogResult.Abort)
             {
                 // ERROR!!!
-                WelcomeForm.GetForm(this).WelcomeLabel.Text = "Unexpected Error. Details: " + w.Error.ToString();
+                WelcomeForm.GetForm(this).WelcomeLabel.Text = "Unexpected Error. Details: " + checkingDialog.Error.ToString();
             }
             else
             {
@@ -317,11 +317,11 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
                     {
                             f1.Close();
 
-                            Principal.Ind.ElectronicDistribution.SoftwareUpdate.Dialogs.ExceptionDialog e = new Principal.Ind.ElectronicDistribution.SoftwareUpdate.Dialogs.ExceptionDialog();
+                            ExceptionDialog errorDialog = new ExceptionDialog();
 
-                            e.GeneralErrorLabel.Text = "The registration server is not available at this time.";
-                            e.DetailErrorTextBox.Text = ex.Message;
-                            e.ShowDialog();
+                            errorDialog.GeneralErrorLabel.Text = "The registration server is not available at this time.";
+                            errorDialog.DetailErrorTextBox.Text = ex.Message;
+                            errorDialog.ShowDialog();
                     }
                 }
 
@@ -329,9 +329,9 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
             }
             else
             {
-                WelcomeForm x = WelcomeForm.GetForm(this);
-                x.WelcomeLabel.Text = Resources.MSG_NO_INTERNET_CONNECTION;
-                x.Activate();
+                WelcomeForm f = WelcomeForm.GetForm(this);
+                f.WelcomeLabel.Text = Resources.MSG_NO_INTERNET_CONNECTION;
+                f.Activate();
             }
 
 
@@ -382,8 +382,8 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
         {
 
             // The welcome form is shown first because the check below writes its results to it.
-            WelcomeForm i = WelcomeForm.GetForm(this);
-            i.Show();
+            WelcomeForm f = WelcomeForm.GetForm(this);
+            f.Show();
 
             if (Settings.RebootRestart == true)
             {
@@ -400,9 +400,9 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
                     // at the next logon. A failure is only logged and startup continues.
                     RegistryUtils.DeleteLocalMachineValue(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", "PSURestart");
                 }
-                catch (Exception x)
+                catch (Exception ex)
                 {
-                    Logger.Information("Failed to delete Restart key.  " + x.Message);
+                    Logger.Information("Failed to delete Restart key.  " + ex.Message);
                 }
             }
 
@@ -465,7 +465,7 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
                 f.RateStatusText.Text = inst.MediaRate.Exception.Message;
             }
 
-            DialogResult result = f.ShowDialog(this);
+            f.ShowDialog(this);
             f.Dispose();
             f = null;
         }

@@ -49,7 +49,6 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
         {
             if (MessageBox.Show("Are you sure you want to cancel the download process?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                var installer = Installer.Instance;
                 DownloadProgressTextBox.Text += "Please wait, canceling download." + Environment.NewLine;
                 // CancelAsync only sets CancellationPending. The download stops only when the
                 // installer checks it, and e.Cancelled is set only if DoWork's args are marked

@@ -64,13 +64,13 @@ namespace Principal.Ind.ElectronicDistribution.SoftwareUpdate
         private void LoadSettings()
         {
             //Source Stuff
-            SoftwareManager.Utility.MediaType MT = SoftwareManager.Utility.UriUtils.GetMediaType(Settings.CoreManifestUri);
+            SoftwareManager.Utility.MediaType mediaType = SoftwareManager.Utility.UriUtils.GetMediaType(Settings.CoreManifestUri);
             // Setting these radios fires InternetSource_CheckedChanged, which writes the default
             // core URI into CoreSourceText. That is why CoreSourceText is assigned after them. If
             // the media type matches none of the three, no source radio is left checked.
-            InternetSource.Checked = (MT == SoftwareManager.Utility.MediaType.INTERNET);
-            CDSource.Checked = (MT == SoftwareManager.Utility.MediaType.REMOVABLE);
-            LANSource.Checked = (MT == SoftwareManager.Utility.MediaType.LAN);
+            InternetSource.Checked = (mediaType == SoftwareManager.Utility.MediaType.INTERNET);
+            CDSource.Checked = (mediaType == SoftwareManager.Utility.MediaType.REMOVABLE);
+            LANSource.Checked = (mediaType == SoftwareManager.Utility.MediaType.LAN);
             CoreSourceText.Text = Settings.CoreManifestUri;
             PatchSourceText.Text = Settings.PatchManifestUri;
             RateSourceText.Text = Settings.RateManifestUri;
